@@ -1,0 +1,22 @@
+using System;
+using System.Windows.Forms;
+
+namespace EltaVik.BrisaVel
+{
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            // This must run before the first window is created, or Windows Forms throws
+            // InvalidOperationException.
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            Application.Run(new FormSegYParse());
+        }
+    }
+}
