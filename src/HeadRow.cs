@@ -18,9 +18,9 @@ namespace EltaVik.BrisaVel
         /// <summary>
         /// Stays null until a value is set.
         /// </summary>
-        public object? DataValue { get; set; } = null;
+        public long? DataValue { get; set; } = null;
 
-        public HeadRow(int position, int dataLength, string description, object? dataValue)
+        public HeadRow(int position, int dataLength, string description, long? dataValue)
         {
             Position = position;
             DataLength = dataLength;

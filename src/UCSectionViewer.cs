@@ -532,6 +532,7 @@ namespace EltaVik.BrisaVel
         {
 
             int[] vs = this.bdSourceInline.DataSource as int[];
+            if (vs == null || this.bdSourceInline.Position < 0) return;
             int lineNum = vs[this.bdSourceInline.Position];
             ttxtInlineNum.Text = lineNum.ToString();
             if (bEnableDraw)
@@ -543,6 +544,7 @@ namespace EltaVik.BrisaVel
         {
 
             int[] vs = this.bdSourceCrossline.DataSource as int[];
+            if (vs == null || this.bdSourceCrossline.Position < 0) return;
             int lineNum = vs[this.bdSourceCrossline.Position];
             ttxtCrosslineNum.Text = lineNum.ToString();
             if (bEnableDraw)
