@@ -134,6 +134,7 @@ namespace EltaVik.BrisaVel
             this.tbtnSetInline.Name = "tbtnSetInline";
             this.tbtnSetInline.Size = new System.Drawing.Size(83, 22);
             this.tbtnSetInline.Text = "设为Inline";
+            this.tbtnSetInline.Click += new System.EventHandler(this.tbtnSetInline_Click);
             // 
             // tbtnSetCrossLine
             // 

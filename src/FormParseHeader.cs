@@ -116,12 +116,12 @@ namespace EltaVik.BrisaVel
         //设为Inline
         private void tbtnSetInline_Click(object sender, EventArgs e)
         {
-
+            tsmiSetInline_Click(sender, e);
         }
         //设为Crossline
         private void tbtnSetCrossLine_Click(object sender, EventArgs e)
         {
-
+            tsmiSetCrossline_Click(sender, e);
         }
         #endregion
         #region 成员函数

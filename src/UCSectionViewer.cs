@@ -65,6 +65,8 @@ namespace EltaVik.BrisaVel
             InitializeComponent();
             this.ttxtInlineNum.TextBox.Validating += ttxtInlineNum_Validating;
             this.ttxtCrosslineNum.TextBox.Validating += ttxtCrosslineNum_Validating;
+            this.ttxtInlineNum.KeyPress += ttxtInlineNum_KeyPress;
+            this.ttxtCrosslineNum.KeyPress += ttxtCrosslineNum_KeyPress;
             this.SegyOptions = new SegyOptions();
             InitSectionViewer();
         }

@@ -32,10 +32,18 @@ namespace EltaVik.BrisaVel.Tests
             }
         }
 
+        /// <summary>
+        /// Runs the message loop for a moment, so that pending messages and Application.Idle are
+        /// handled as in the running program (DoEvents raises no Idle under Mono).
+        /// </summary>
         public static void Pump()
         {
-            for (int i = 0; i < 5; i++)
-                Application.DoEvents();
+            ApplicationContext context = new ApplicationContext();
+            Timer timer = new Timer { Interval = 30 };
+            timer.Tick += (sender, e) => context.ExitThread();
+            timer.Start();
+            Application.Run(context);
+            timer.Dispose();
         }
 
         /// <summary>
@@ -54,11 +62,7 @@ namespace EltaVik.BrisaVel.Tests
                 timer.Stop();
                 FieldInfo message = box.GetType().GetField("msgbox_text", Members);
                 text = message != null ? (string)message.GetValue(box) : box.Text;
-                Button button = box.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == answer);
-                if (button != null)
-                    button.PerformClick();
-                else
-                    box.DialogResult = answer;
+                box.DialogResult = answer;
             };
             timer.Start();
             try
