@@ -52,6 +52,8 @@ namespace EltaVik.BrisaVel.Tests
         public void Dispose()
         {
             Viewer.Viewer.Modified = false;
+            foreach (Form owned in Form.OwnedForms)
+                owned.Dispose();
             Form.Dispose();
             Ui.Pump();
         }
