@@ -27,8 +27,10 @@ namespace Unplugged.Segy
                 bool isLittleEndian = Options.IsLittleEndian.Value;
 
                 FileHeader header = new FileHeader(DecodeText(text), binary, isLittleEndian);
-                int sampleSize = SampleSize(header.SampleFormat);
-                int traceLength = 240 + header.SampleNumber * sampleSize;
+                FormatCode format = header.SampleFormat;
+                int sampleCount = header.SampleNumber;
+                int sampleSize = SampleSize(format);
+                int traceLength = 240 + sampleCount * sampleSize;
                 List<ITrace> traces = new List<ITrace>();
                 int reported = -1;
                 while (stream.Length - stream.Position >= traceLength)
@@ -41,9 +43,9 @@ namespace Unplugged.Segy
                     }
                     TraceHeader traceHeader = new TraceHeader(ReadBytes(stream, 240), Options, isLittleEndian);
                     byte[] samples = ReadBytes(stream, traceLength - 240);
-                    float[] values = new float[header.SampleNumber];
+                    float[] values = new float[sampleCount];
                     for (int i = 0; i < values.Length; i++)
-                        values[i] = DecodeSample(samples, i * sampleSize, header.SampleFormat, isLittleEndian);
+                        values[i] = DecodeSample(samples, i * sampleSize, format, isLittleEndian);
                     traces.Add(new Trace { Header = traceHeader, Values = values });
                 }
                 if (progress != null && stream.Length - stream.Position < traceLength)
