@@ -13,6 +13,7 @@ namespace EltaVik.BrisaVel
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
+            System.Windows.Forms.Application.Idle -= Application_Idle;
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -107,6 +107,7 @@ namespace EltaVik.BrisaVel
         {
             if (Segy == null) return;
             if (Segy == null) return;
+            if (bdSourceTraceHeader.Current == null) return;
             // The current navigator position selects which trace's header is shown, so the view
             // follows the position when switching back from the file header.
             ParseTraceHeader(Segy.Traces[(int)bdSourceTraceHeader.Current].Header, dtInfor);
@@ -169,9 +170,9 @@ namespace EltaVik.BrisaVel
             ParseFileHeader(Segy.Header, dtInfor);
 
             int step = 0;
-            // This overload takes no Options argument. After a location is picked, the menu
-            // handlers recompute the ranges with Options.
-            Segy.GetLineRange(ref inlineMin, ref inlineMax, ref crosslineMin, ref crosslineMax, ref step);
+            // The ranges are read at the locations in Options, the ones that the location labels
+            // show.
+            Segy.GetLineRange(ref inlineMin, ref inlineMax, ref crosslineMin, ref crosslineMax, ref step, Options);
             tlblInline.Text = $"Inline:{inlineMin}-{inlineMax}";
             tlblCrossline.Text = $"Crossline:{crosslineMin}-{crosslineMax}";
             // With file header rows in the grid, a row index would not match TraceSchemaRows, so
@@ -329,9 +330,9 @@ namespace EltaVik.BrisaVel
                 // Position is a 0-based offset, and the label shows the 1-based first and last
                 // byte. Position 188 with length 4 gives "189 - 192".
                 datatRow[0] = $"{dataInfo.Position + 1:000} - {dataInfo.Position + dataInfo.DataLength:000}";
-                // Any value below -1e-10 leaves the cell empty. Zero and positive values are
-                // shown, so a header field holding -5 displays as blank.
-                datatRow[1] = dataInfo.DataValue > -0.0000000001 ? dataInfo.DataValue : null;
+                // A field of no integer length has no value and leaves the cell empty. Negative
+                // values are shown, so a header field holding -5 displays as -5.
+                datatRow[1] = dataInfo.DataValue;
                 datatRow[2] = dataInfo.Description;
                 dtInfor.Rows.Add(datatRow);
             }
@@ -365,9 +366,9 @@ namespace EltaVik.BrisaVel
                 // Same 1-based range label as trace rows. Position 60 with length 240 gives "061 -
                 // 300".
                 datatRow[0] = $"{dataInfo.Position + 1:000} - {dataInfo.Position + dataInfo.DataLength:000}";
-                // The same threshold applies as for trace rows: negative file header values show
-                // as an empty cell.
-                datatRow[1] = dataInfo.DataValue > -0.0000000001 ? dataInfo.DataValue : null;
+                // As for trace rows, negative file header values are shown and a field with no
+                // value leaves the cell empty.
+                datatRow[1] = dataInfo.DataValue;
                 datatRow[2] = dataInfo.Description;
                 dtInfor.Rows.Add(datatRow);
             }
@@ -428,7 +429,7 @@ namespace EltaVik.BrisaVel
 
             int step = 0;
             // This overload takes Options, so the ranges are recomputed from the newly chosen
-            // header locations. The Load path calls the overload without Options.
+            // header locations.
             Segy.GetLineRange(ref inlineMin, ref inlineMax, ref crosslineMin, ref crosslineMax, ref step, Options);
             tlblInline.Text = $"Inline:{inlineMin}-{inlineMax}";
             tlblCrossline.Text = $"Crossline:{crosslineMin}-{crosslineMax}";

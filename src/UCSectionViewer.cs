@@ -285,6 +285,8 @@ namespace EltaVik.BrisaVel
 
             if (this.ViewController.SaveFile())
                 this.Text = this.ViewController.Text;
+            else
+                return false;
 
             return true;
         }
@@ -360,6 +362,8 @@ namespace EltaVik.BrisaVel
 
                 frmNew.ViewControl.Dock = DockStyle.Fill;
 
+                this.ViewController.ToolstripElements.Dispose();
+                this.ViewController.ViewControl.Dispose();
                 ViewController = frmNew;
                 // The old section handle belonged to the previous viewer, so it is reset here.
                 this.sectionPtr = 0;
@@ -499,12 +503,11 @@ namespace EltaVik.BrisaVel
             if (e.KeyChar == (char)Keys.Enter)
             {
                 string text = ((ToolStripTextBox)sender).Text;
-                if (string.IsNullOrEmpty(text))
+                if (!int.TryParse(text, out int lineNo))
                 {
                     e.Handled = true;
                     return;
                 }
-                int lineNo = Convert.ToInt32(text);
                 int indexExisted1 = Array.IndexOf(ds, lineNo);
                 if (indexExisted1 >= 0)
                 {

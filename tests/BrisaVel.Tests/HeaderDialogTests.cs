@@ -1,6 +1,7 @@
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using Unplugged.Segy;
 using Xunit;
 
 namespace EltaVik.BrisaVel.Tests
@@ -35,13 +36,20 @@ namespace EltaVik.BrisaVel.Tests
             Assert.Equal("5", Cell(RowOf("025 - 026"), 1));
             Assert.Equal("256", Cell(RowOf("301 - 302"), 1));
             Assert.StartsWith("数据采样格式编码", Cell(RowOf("025 - 026"), 2));
-            // a negative value (-7 in bytes 9-12) and a field of no integer length show as empty cells
-            Assert.Null(Cell(RowOf("009 - 012"), 1));
+            // a negative value (-7 in bytes 9-12) is shown; a field of no integer length is an empty cell
+            Assert.Equal("-7", Cell(RowOf("009 - 012"), 1));
             Assert.Null(Cell(RowOf("061 - 300"), 1));
             Assert.Equal("Inline:100-104", Part<ToolStripLabel>("tlblInline").Text);
             Assert.Equal("Crossline:200-202", Part<ToolStripLabel>("tlblCrossline").Text);
             Assert.Equal("Inline:009-012", Part<ToolStripLabel>("tlblInlineLocation").Text);
             Assert.Equal("Crossline:005-008", Part<ToolStripLabel>("tlblCrosslinePosition").Text);
+
+            // a caller's own locations give the ranges shown with them
+            FormParseHeader custom = new FormParseHeader { Segy = Viewer.Segy, Options = new SegyOptions() };
+            custom.Show(Form);
+            Ui.Pump();
+            Assert.Equal("Inline:1100-1104", Ui.Get<ToolStripLabel>(custom, "tlblInline").Text);
+            Assert.Equal("Inline:189-192", Ui.Get<ToolStripLabel>(custom, "tlblInlineLocation").Text);
         }
 
         [Fact]
@@ -63,7 +71,7 @@ namespace EltaVik.BrisaVel.Tests
             Assert.Equal("1", Cell(0, 1));
             Assert.Equal("100", Cell(RowOf("009 - 012"), 1));
             Assert.Equal("2200", Cell(RowOf("193 - 196"), 1));
-            Assert.Null(Cell(RowOf("037 - 040"), 1));
+            Assert.Equal("-25", Cell(RowOf("037 - 040"), 1));
 
             Grid.Rows[RowOf("005 - 008")].Selected = true;
             Ui.Pump();

@@ -93,6 +93,10 @@ namespace EltaVik.BrisaVel.Tests
             Assert.True(Press(box, "999", '\r'));
             Assert.Equal(InlineSamples(103), Section.Samples);
             Assert.Equal(3, Item<BindingSource>("bdSourceInline").Position);
+            // pasted text that is no Int32 is ignored
+            Assert.True(Press(box, "99999999999", '\r'));
+            Assert.True(Press(box, "1O3", '\r'));
+            Assert.Equal(3, Item<BindingSource>("bdSourceInline").Position);
 
             Assert.True(Press(box, "10", 'a'));
             Assert.False(Press(box, "10", '4'));
@@ -191,7 +195,8 @@ namespace EltaVik.BrisaVel.Tests
 
             Assert.NotNull(Ui.Answer(DialogResult.Cancel, () => Item<ToolStripButton>("tsbtnSave").PerformClick()));
             Assert.True(Viewer.ViewController.IsNewDocument);
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".drw");
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            string path = Path.Combine(folder, "section.drw");
             Assert.True(Viewer.SaveTo(path));
             Assert.True(File.Exists(path));
             Assert.False(Viewer.ViewController.IsDocumentModified());
@@ -200,6 +205,12 @@ namespace EltaVik.BrisaVel.Tests
             Assert.Equal("文件已修改，是否保存？", Ui.Answer(DialogResult.Cancel, () => Form.Close()));
             Assert.False(Form.IsDisposed);
             Assert.True(Form.Visible);
+
+            // Yes, when the document's file can no longer be written, keeps the window and the changes
+            Directory.Delete(folder, true);
+            Assert.Equal("文件已修改，是否保存？", Ui.Answer(DialogResult.Yes, () => Form.Close()));
+            Assert.False(Form.IsDisposed);
+            Assert.True(Viewer.ViewController.IsDocumentModified());
         }
 
         [Fact]
