@@ -143,7 +143,7 @@ namespace EltaVik.BrisaVel
             property.CurveType = 1024;
             property.Width = 3;
             property.LineColor = System.Drawing.Color.Green;
-            int result = Viewer.ResetCurveStyle(name, layerName, property);
+            Viewer.ResetCurveStyle(name, layerName, property);
 
 
             Viewer.Redraw();
@@ -158,10 +158,9 @@ namespace EltaVik.BrisaVel
         {
             Viewer.DeleteSectionAll();
             sectionPtr = 0;
-            bool state = true;
             for (int i = 0; i < bdnavInline.Items.Count; i++)
             {
-                bdnavInline.Items[i].Enabled = state;
+                bdnavInline.Items[i].Enabled = true;
             }
             tsbtnCrossline.Checked = false;
             tsbtnInline.Checked = true;
@@ -191,10 +190,9 @@ namespace EltaVik.BrisaVel
         {
             Viewer.DeleteSectionAll();
             sectionPtr = 0;
-            bool state = true;
             for (int i = 0; i < bdnavCrossline.Items.Count; i++)
             {
-                bdnavCrossline.Items[i].Enabled = state;
+                bdnavCrossline.Items[i].Enabled = true;
             }
             tsbtnInline.Checked = false;
             tsbtnCrossline.Checked = true;
@@ -226,7 +224,7 @@ namespace EltaVik.BrisaVel
         /// </summary>
         private void Application_Idle(object sender, EventArgs e)
         {
-            bool state = tsbtnInline.Checked ? true : false;
+            bool state = tsbtnInline.Checked;
             for (int i = 0; i < bdnavInline.Items.Count; i++)
             {
                 bdnavInline.Items[i].Enabled = state;
@@ -419,8 +417,7 @@ namespace EltaVik.BrisaVel
         {
             SegyReader reader = new SegyReader();
             reader.Options = this.SegyOptions;
-            ISegyFile file = reader.Read(segyFileName, progress);
-            return file;
+            return reader.Read(segyFileName, progress);
         }
 
         private void tbtnParseHeader_Click(object sender, EventArgs e)
@@ -867,21 +864,21 @@ namespace EltaVik.BrisaVel
             while (appumNum * unit > axisY)
             {
                 double val = appumNum * unit;
-                ptCurve.Add(new PointD(offsetX, (double)val));
-                ptCurve.Add(new PointD(rightX, (double)val));
+                ptCurve.Add(new PointD(offsetX, val));
+                ptCurve.Add(new PointD(rightX, val));
                 // Curves are named by their Y value, which keeps names unique within each layer.
                 AddDrawCurve(layerName, $"{val}", ptCurve);
                 ptCurve.Clear();
 
-                ptCurve.Add(new PointD(offsetX - 5, (double)val));
-                ptCurve.Add(new PointD(offsetX, (double)val));
+                ptCurve.Add(new PointD(offsetX - 5, val));
+                ptCurve.Add(new PointD(offsetX, val));
                 AddDrawCurve("坐标\\Scale", $"{val}", ptCurve);
                 ptCurve.Clear();
 
 
                 DrawerPoint point = new DrawerPoint();
                 point.X = offsetX;
-                point.Y = (double)val;
+                point.Y = val;
                 point.Name = $"{val}";
 
                 points.Add(point);
@@ -946,15 +943,15 @@ namespace EltaVik.BrisaVel
             List<DrawerPoint> points1 = new List<DrawerPoint>();
             DrawerPoint x1 = new DrawerPoint();
             x1.X = offsetX - 30;
-            x1.Y = (double)offsetY;
-            x1.Name = $"Xline";
+            x1.Y = offsetY;
+            x1.Name = "Xline";
             points1.Add(x1);
 
 
             var x2 = new DrawerPoint();
             x2.X = offsetX - 30;
-            x2.Y = (double)(offsetY) + 8;
-            x2.Name = $"Inline";
+            x2.Y = offsetY + 8;
+            x2.Name = "Inline";
             points1.Add(x2);
 
 
@@ -976,26 +973,26 @@ namespace EltaVik.BrisaVel
                     offsetXTemp = offsetX + ((lstXlineNum[i] - lstXlineNum[0])) * 10;
                 }
 
-                ptCurve.Add(new PointD((double)offsetXTemp, offsetY));
+                ptCurve.Add(new PointD(offsetXTemp, offsetY));
                 // Labels go on every 10th trace and the last one, so long sections stay readable.
                 if (i % 10 == 0 || i == lstInlineNum.Count - 1)
                 {
                     List<PointD> ptCurveTemp = new List<PointD>();
-                    ptCurveTemp.Add(new PointD((double)offsetXTemp, (double)(offsetY) + 5));
-                    ptCurveTemp.Add(new PointD((double)offsetXTemp, (double)(offsetY)));
+                    ptCurveTemp.Add(new PointD(offsetXTemp, offsetY + 5));
+                    ptCurveTemp.Add(new PointD(offsetXTemp, offsetY));
                     AddDrawCurve(layerName, $"X{i}", ptCurveTemp);
 
 
                     DrawerPoint x = new DrawerPoint();
                     x.X = offsetXTemp;
-                    x.Y = (double)offsetY;
+                    x.Y = offsetY;
                     x.Name = lstXlineNum[i].ToString();
                     points1.Add(x);
 
 
                     var y1 = new DrawerPoint();
-                    y1.X = (double)offsetXTemp;
-                    y1.Y = (double)(offsetY) + 8;
+                    y1.X = offsetXTemp;
+                    y1.Y = offsetY + 8;
                     y1.Name = lstInlineNum[i].ToString();
                     points1.Add(y1);
                 }
@@ -1017,7 +1014,7 @@ namespace EltaVik.BrisaVel
             PointText text1 = new PointText();
             text1.Height = 12;
             text1.Width = text1.Height * 0.4;
-            text1.DeltY = (double)(4);
+            text1.DeltY = 4;
             text1.Style = 10;
             Style1.Text = text1;
             Style1.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
