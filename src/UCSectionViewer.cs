@@ -657,7 +657,7 @@ namespace EltaVik.BrisaVel
             List<int> lstInlineNum = new List<int>();
             List<int> lstXlineNum = new List<int>();
 
-            int Num = -1;
+            int inline_num = -1;
             int track_num = Segy.Traces.Count;
 
             List<int> lstIndex = new List<int>();
@@ -666,10 +666,10 @@ namespace EltaVik.BrisaVel
                 if (Segy.Traces[i].Header.CrosslineNumber == lineNum)
                 {
                     lstIndex.Add(i);
-                    if (Num != Segy.Traces[i].Header.InlineNumber)
+                    if (inline_num != Segy.Traces[i].Header.InlineNumber)
                     {
-                        Num = Segy.Traces[i].Header.InlineNumber;
-                        lstInlineNum.Add(Num);
+                        inline_num = Segy.Traces[i].Header.InlineNumber;
+                        lstInlineNum.Add(inline_num);
                     }
                 }
             }
@@ -706,7 +706,7 @@ namespace EltaVik.BrisaVel
 
             // Samples are stored trace by trace: sample j of trace i is at i * nSampleCount + j.
             // Every trace must hold at least SampleNumber values.
-            float[] temp = new float[section.Base.SampleCount * section.Base.TraceCount];
+            float[] samples = new float[section.Base.SampleCount * section.Base.TraceCount];
             int nTraceCount = section.Base.TraceCount;
             int nSampleCount = section.Base.SampleCount;
 
@@ -714,7 +714,7 @@ namespace EltaVik.BrisaVel
             {
                 for (int j = 0; j < nSampleCount; j++)
                 {
-                    temp[i * nSampleCount + j] = Segy.Traces[lstIndex[i]].Values[j];
+                    samples[i * nSampleCount + j] = Segy.Traces[lstIndex[i]].Values[j];
                 }
             }
             //显示剖面
@@ -722,7 +722,7 @@ namespace EltaVik.BrisaVel
             {
                 Viewer.DeleteSeismicSection(sectionPtr);
 
-                sectionPtr = Viewer.AddSeismicSection(xmlSection, temp);
+                sectionPtr = Viewer.AddSeismicSection(xmlSection, samples);
                 // Handlers run before SectionNum is updated, so during the event they still see
                 // the previous line number.
                 ShowSectionEvent?.Invoke(SectionType, lineNum);
@@ -731,7 +731,7 @@ namespace EltaVik.BrisaVel
             }
             else
             {
-                sectionPtr = Viewer.AddSeismicSection(xmlSection, temp);
+                sectionPtr = Viewer.AddSeismicSection(xmlSection, samples);
                 ShowSectionEvent?.Invoke(SectionType, lineNum);
 
                 Viewer.ViewAll();
@@ -793,7 +793,7 @@ namespace EltaVik.BrisaVel
 
             var xmlSection = DrawerElementHelp.Serialize(prop);//序列化 绘图元素模型
 
-            float[] temp = new float[section.Base.SampleCount * section.Base.TraceCount];
+            float[] samples = new float[section.Base.SampleCount * section.Base.TraceCount];
             int nTraceCount = section.Base.TraceCount;
             int nSampleCount = section.Base.SampleCount;
 
@@ -801,7 +801,7 @@ namespace EltaVik.BrisaVel
             {
                 for (int j = 0; j < nSampleCount; j++)
                 {
-                    temp[i * nSampleCount + j] = Segy.Traces[lstIndex[i]].Values[j];
+                    samples[i * nSampleCount + j] = Segy.Traces[lstIndex[i]].Values[j];
                     
                 }
             }
@@ -809,7 +809,7 @@ namespace EltaVik.BrisaVel
             if (sectionPtr > 0)
             {
                 Viewer.DeleteSeismicSection(sectionPtr);
-                sectionPtr = Viewer.AddSeismicSection(xmlSection, temp);
+                sectionPtr = Viewer.AddSeismicSection(xmlSection, samples);
             
                 ShowSectionEvent?.Invoke(SectionType, inlineNum);
 
@@ -817,7 +817,7 @@ namespace EltaVik.BrisaVel
             }
             else
             {
-                sectionPtr = Viewer.AddSeismicSection(xmlSection, temp);
+                sectionPtr = Viewer.AddSeismicSection(xmlSection, samples);
                 ShowSectionEvent?.Invoke(SectionType, inlineNum);
                 Viewer.ViewAll();
             }
@@ -859,11 +859,11 @@ namespace EltaVik.BrisaVel
             // Grid lines start at the multiple of 100 at or below the top and step down while they
             // stay above the bottom. For example, top -1000 and depth 2000 give lines -1000 to
             // -2900, then a closing line at -3000.
-            int appumNum = (int)Math.Floor(axisYTemp / unit);
+            int unitNum = (int)Math.Floor(axisYTemp / unit);
 
-            while (appumNum * unit > axisY)
+            while (unitNum * unit > axisY)
             {
-                double val = appumNum * unit;
+                double val = unitNum * unit;
                 ptCurve.Add(new PointD(offsetX, val));
                 ptCurve.Add(new PointD(rightX, val));
                 // Curves are named by their Y value, which keeps names unique within each layer.
@@ -882,7 +882,7 @@ namespace EltaVik.BrisaVel
                 point.Name = $"{val}";
 
                 points.Add(point);
-                appumNum--;
+                unitNum--;
             }
             ptCurve.Clear();
 
@@ -891,20 +891,20 @@ namespace EltaVik.BrisaVel
             // counter.
             ptCurve.Add(new PointD(offsetX, axisY));
             ptCurve.Add(new PointD(rightX, axisY));
-            AddDrawCurve(layerName, $"{appumNum * unit}", ptCurve);
+            AddDrawCurve(layerName, $"{unitNum * unit}", ptCurve);
             ptCurve.Clear();
 
 
             ptCurve.Add(new PointD(offsetX - 5, axisY));
             ptCurve.Add(new PointD(offsetX, axisY));
-            AddDrawCurve("坐标\\Scale", $"{appumNum * unit}", ptCurve);
+            AddDrawCurve("坐标\\Scale", $"{unitNum * unit}", ptCurve);
 
 
 
             DrawerPoint point1 = new DrawerPoint();
             point1.X = offsetX;
-            point1.Y = (double)appumNum * unit;
-            point1.Name = $"{appumNum * unit}";
+            point1.Y = (double)unitNum * unit;
+            point1.Name = $"{unitNum * unit}";
             points.Add(point1);
 
             layerName = "坐标\\ScaleY";
