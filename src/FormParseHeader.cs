@@ -106,7 +106,6 @@ namespace EltaVik.BrisaVel
         private void tsbtnShowTraceHeader_Click(object sender, EventArgs e)
         {
             if (Segy == null) return;
-            if (Segy == null) return;
             if (bdSourceTraceHeader.Current == null) return;
             // The current navigator position selects which trace's header is shown, so the view
             // follows the position when switching back from the file header.
@@ -134,13 +133,13 @@ namespace EltaVik.BrisaVel
             // The binding source holds only the indices 0 to Count-1, not the traces themselves.
             // The navigator pages through these indices, and CurrentChanged loads that trace's
             // header.
-            int[] sizes = new int[tracesCount];
+            int[] indices = new int[tracesCount];
             for (int i = 0; i < tracesCount; i++)
             {
-                sizes[i] = i;
+                indices[i] = i;
             }
 
-            bdSourceTraceHeader.DataSource = sizes;
+            bdSourceTraceHeader.DataSource = indices;
             bdNavTrace.BindingSource = bdSourceTraceHeader;
 
             // These labels always assume a 4-byte field, whatever the field's real length. A

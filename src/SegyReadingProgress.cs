@@ -1,5 +1,4 @@
 using Unplugged.Segy;
-using EltaVik.BrisaVel;
 
 namespace EltaVik.BrisaVel
 {
