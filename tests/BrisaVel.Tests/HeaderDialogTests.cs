@@ -31,7 +31,7 @@ namespace EltaVik.BrisaVel.Tests
         public void TheFileHeaderIsListedWithTheFilesLineRanges()
         {
             Assert.Equal(32, Grid.Rows.Count);
-            Assert.Equal("2000", Cell(RowOf("017 - 018"), 1));
+            Assert.Equal(SegyFiles.SampleInterval.ToString(), Cell(RowOf("017 - 018"), 1));
             Assert.Equal("4", Cell(RowOf("021 - 022"), 1));
             Assert.Equal("5", Cell(RowOf("025 - 026"), 1));
             Assert.Equal("256", Cell(RowOf("301 - 302"), 1));
